@@ -1,14 +1,11 @@
-using Gallerex.MonsterDash.Util;
 using Gallerex.Sdk.Codes;
 using Gallerex.Sdk.Documents;
 using Gallerex.Sdk.Rdb;
 using Gallerex.Sdk.Util;
-using Gallerex.Sdk.Xml;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
-using System.Runtime.Remoting.Messaging;
 using System.Xml.Serialization;
 
 namespace Gallerex.MonsterDash.Documents
@@ -31,24 +28,26 @@ namespace Gallerex.MonsterDash.Documents
 
             document.DocScheduleLayerList = new List<DocScheduleLayer>();
             document.DocScheduleLayerList.Add(DocScheduleLayer.CreateGameBalanceScheduleLayer());
-            document.DocScheduleLayerList.Add(DocScheduleLayer.CreateGachaScheduleLayer(Codes.GachaTypeCode.JEWEL));
-            document.DocScheduleLayerList.Add(DocScheduleLayer.CreateGachaScheduleLayer(Codes.GachaTypeCode.WITHOUT));
+            document.DocScheduleLayerList.Add(DocScheduleLayer.CreateGachaScheduleLayer(Codes.GachaTypeCode.PREMIUM));
+            document.DocScheduleLayerList.Add(DocScheduleLayer.CreateGachaScheduleLayer(Codes.GachaTypeCode.NORMAL));
             document.DocScheduleLayerList.Add(DocScheduleLayer.CreateItemShopScheduleLayer());
             document.DocScheduleLayerList.Add(DocScheduleLayer.CreateLoginBonusScheduleLayer());
             document.DocScheduleLayerList.Add(DocScheduleLayer.CreateInviteFriendScheduleLayer());
             document.DocScheduleLayerList.Add(DocScheduleLayer.CreateBannerScheduleLayer(Codes.DisplayLocationCode.HOME));
-            document.DocScheduleLayerList.Add(DocScheduleLayer.CreateBannerScheduleLayer(Codes.DisplayLocationCode.STAGE_SELECT));
-            document.DocScheduleLayerList.Add(DocScheduleLayer.CreateBannerScheduleLayer(Codes.DisplayLocationCode.BINGO_SELECT));
-            document.DocScheduleLayerList.Add(DocScheduleLayer.CreateBannerScheduleLayer(Codes.DisplayLocationCode.GACHA));
-            document.DocScheduleLayerList.Add(DocScheduleLayer.CreateBannerScheduleLayer(Codes.DisplayLocationCode.ITEM_SHOP));
-            document.DocScheduleLayerList.Add(DocScheduleLayer.CreateBannerScheduleLayer(Codes.DisplayLocationCode.MAIL));
+            document.DocScheduleLayerList.Add(DocScheduleLayer.CreateBannerScheduleLayer(Codes.DisplayLocationCode.RACE_TOP));
+            document.DocScheduleLayerList.Add(DocScheduleLayer.CreateBannerScheduleLayer(Codes.DisplayLocationCode.MONSTER_TOP));
+            document.DocScheduleLayerList.Add(DocScheduleLayer.CreateBannerScheduleLayer(Codes.DisplayLocationCode.SHOP_TOP));
+            document.DocScheduleLayerList.Add(DocScheduleLayer.CreateBannerScheduleLayer(Codes.DisplayLocationCode.GACHA_TOP));
+            document.DocScheduleLayerList.Add(DocScheduleLayer.CreateBannerScheduleLayer(Codes.DisplayLocationCode.FRIEND_TOP));
+            document.DocScheduleLayerList.Add(DocScheduleLayer.CreateBannerScheduleLayer(Codes.DisplayLocationCode.OTHERS_TOP));
 
             document.DocScheduleLayerList.Add(DocScheduleLayer.CreateMarqueeScheduleLayer(Codes.DisplayLocationCode.HOME));
-            document.DocScheduleLayerList.Add(DocScheduleLayer.CreateMarqueeScheduleLayer(Codes.DisplayLocationCode.STAGE_SELECT));
-            document.DocScheduleLayerList.Add(DocScheduleLayer.CreateMarqueeScheduleLayer(Codes.DisplayLocationCode.BINGO_SELECT));
-            document.DocScheduleLayerList.Add(DocScheduleLayer.CreateMarqueeScheduleLayer(Codes.DisplayLocationCode.GACHA));
-            document.DocScheduleLayerList.Add(DocScheduleLayer.CreateMarqueeScheduleLayer(Codes.DisplayLocationCode.ITEM_SHOP));
-            document.DocScheduleLayerList.Add(DocScheduleLayer.CreateMarqueeScheduleLayer(Codes.DisplayLocationCode.MAIL));
+            document.DocScheduleLayerList.Add(DocScheduleLayer.CreateMarqueeScheduleLayer(Codes.DisplayLocationCode.RACE_TOP));
+            document.DocScheduleLayerList.Add(DocScheduleLayer.CreateMarqueeScheduleLayer(Codes.DisplayLocationCode.MONSTER_TOP));
+            document.DocScheduleLayerList.Add(DocScheduleLayer.CreateMarqueeScheduleLayer(Codes.DisplayLocationCode.SHOP_TOP));
+            document.DocScheduleLayerList.Add(DocScheduleLayer.CreateMarqueeScheduleLayer(Codes.DisplayLocationCode.GACHA_TOP));
+            document.DocScheduleLayerList.Add(DocScheduleLayer.CreateMarqueeScheduleLayer(Codes.DisplayLocationCode.FRIEND_TOP));
+            document.DocScheduleLayerList.Add(DocScheduleLayer.CreateMarqueeScheduleLayer(Codes.DisplayLocationCode.OTHERS_TOP));
 
             return document;
         }	// Create
@@ -147,35 +146,35 @@ namespace Gallerex.MonsterDash.Documents
         {
             // Kinds not handled below return null, so callers must check for null.
             DocScheduleLayer docScheduleLayer = null;
-            if (ScheduleKindCode == Codes.ScheduleKindCode.STAGE)
+            if (ScheduleKindCode == Codes.ScheduleKindCode.SCHEDULE_STAGE)
             {
                 // 最初の空きIDを取得
                 Int32 emptyLayerId = GetEmptyScheduleLayerId(DocScheduleLayerList, DocScheduleLayer.ScheduleLayer.START_FREE_STAGE_SCHEDULE_LAYER_ID);
                 // ドキュメントを作成
                 docScheduleLayer = DocScheduleLayer.CreateStageScheduleLayer(emptyLayerId);
             }
-            else if (ScheduleKindCode == Codes.ScheduleKindCode.MISSION)
+            else if (ScheduleKindCode == Codes.ScheduleKindCode.SCEDULE_MISSION)
             {
                 // 最初の空きIDを取得
                 Int32 emptyLayerId = GetEmptyScheduleLayerId(DocScheduleLayerList, DocScheduleLayer.ScheduleLayer.START_FREE_MISSION_SCHEDULE_LAYER_ID);
                 // ドキュメントを作成
                 docScheduleLayer = DocScheduleLayer.CreateMissionScheduleLayer(emptyLayerId);
             }
-            else if (ScheduleKindCode == Codes.ScheduleKindCode.MAIL)
+            else if (ScheduleKindCode == Codes.ScheduleKindCode.SCHEDULE_MAIL)
             {
                 // 最初の空きIDを取得
                 Int32 emptyLayerId = GetEmptyScheduleLayerId(DocScheduleLayerList, DocScheduleLayer.ScheduleLayer.START_FREE_MAIL_SCHEDULE_LAYER_ID);
                 // ドキュメントを作成
                 docScheduleLayer = DocScheduleLayer.CreateMailScheduleLayer(emptyLayerId);
             }
-            else if (ScheduleKindCode == Codes.ScheduleKindCode.EVENT_GACHA)
+            else if (ScheduleKindCode == Codes.ScheduleKindCode.SCHEDULE_GACHA)
             {
                 // 最初の空きIDを取得
                 Int32 emptyLayerId = GetEmptyScheduleLayerId(DocScheduleLayerList, DocScheduleLayer.ScheduleLayer.START_FREE_MAIL_EVENT_GACHA_LAYER_ID);
                 // ドキュメントを作成
                 docScheduleLayer = DocScheduleLayer.CreateEventGachaScheduleLayer(emptyLayerId);
             }
-            else if (ScheduleKindCode == Codes.ScheduleKindCode.CAMPAIGN)
+            else if (ScheduleKindCode == Codes.ScheduleKindCode.SCHEDULE_CAMPAIGN)
             {
                 // 最初の空きIDを取得
                 Int32 emptyLayerId = GetEmptyScheduleLayerId(DocScheduleLayerList, DocScheduleLayer.ScheduleLayer.START_FREE_CAMPAIGN_LAYER_ID);

@@ -21,7 +21,7 @@ namespace Gallerex.MonsterDash.Documents {
 		private int scheduleId = -1;
 		private int scheduleLayerId = -1;
         private String scheduleName = "";
-        private ScheduleKindCode scheduleKindCode = ScheduleKindCode.Invalid;
+        private ScheduleKindCode scheduleKindCode = ScheduleKindCode.INVALID;
         private int dataId = -1;
         private ScheduleTypeCode scheduleTypeCode = ScheduleTypeCode.Invalid;
         private ScheduleDateTime scheduleDateTime;
@@ -277,67 +277,67 @@ namespace Gallerex.MonsterDash.Documents {
                 // Looks up the name of the entry referenced by DataId in the list matching the
                 // kind. An unknown kind, or a DataId with no match, falls through to an empty
                 // string.
-                if (ScheduleKindCode == ScheduleKindCode.Stage) {
+                if (ScheduleKindCode == ScheduleKindCode.SCHEDULE_STAGE) {
                     var docStageEntity = DocMonsterDash.Instance.DocStageEntityList.Find(_Entity => _Entity.Id == DataId);
                     if (docStageEntity != null) {
                         return docStageEntity.StageName;
                     }
                 }
-                else if (ScheduleKindCode == ScheduleKindCode.Campaign) {
+                else if (ScheduleKindCode == ScheduleKindCode.SCHEDULE_CAMPAIGN) {
                     var docCampaignEntity = DocMonsterDash.Instance.DocCampaignEntityList.Find(_Entity => _Entity.Id == DataId);
                     if (docCampaignEntity != null) {
                         return docCampaignEntity.CampaignName;
                     }
                 }
-                else if (ScheduleKindCode == ScheduleKindCode.Gacha) {
+                else if (ScheduleKindCode == ScheduleKindCode.SCHEDULE_GACHA) {
                     var docGachaEntity = DocMonsterDash.Instance.DocGachaEntityList.Find(_Entity => _Entity.Id == DataId);
                     if (docGachaEntity != null) {
                         return docGachaEntity.GachaName;
                     }
                 }
-                else if (ScheduleKindCode == ScheduleKindCode.GameBalance) {
+                else if (ScheduleKindCode == ScheduleKindCode.SCHEDULE_GAME_BALANCE) {
                     var docCampaignEntity = DocMonsterDash.Instance.DocGameBalanceEntityList.Find(_Entity => _Entity.Id == DataId);
                     if (docCampaignEntity != null) {
                         return docCampaignEntity.GameBalanceName;
                     }
                 }
-                else if (ScheduleKindCode == ScheduleKindCode.Mission) {
+                else if (ScheduleKindCode == ScheduleKindCode.SCEDULE_MISSION) {
                     var docMissionEntity = DocMonsterDash.Instance.DocMissionEntityList.Find(_Entity => _Entity.Id == DataId);
                     if (docMissionEntity != null) {
                         return docMissionEntity.MissionName;
                     }
                 }
-                else if (ScheduleKindCode == ScheduleKindCode.Mail) {
+                else if (ScheduleKindCode == ScheduleKindCode.SCHEDULE_MAIL) {
                     var docMailEntity = DocMonsterDash.Instance.DocMailEntityList.Find(_Entity => _Entity.Id == DataId);
                     if (docMailEntity != null) {
                         return docMailEntity.MailName;
                     }
                 }
-                else if (ScheduleKindCode == ScheduleKindCode.ItemShop) {
+                else if (ScheduleKindCode == ScheduleKindCode.SCHEDULE_ITEM_SHOP) {
                     var docItemShopEntity = DocMonsterDash.Instance.DocItemShopEntityList.Find(_Entity => _Entity.Id == DataId);
                     if (docItemShopEntity != null) {
                         return docItemShopEntity.ItemShopName;
                     }
                 }
-                else if (ScheduleKindCode == ScheduleKindCode.Banner) {
+                else if (ScheduleKindCode == ScheduleKindCode.SCHEDULE_BANNER) {
                     var docBannerEntity = DocMonsterDash.Instance.DocBannerEntityList.Find(_Entity => _Entity.Id == DataId);
                     if (docBannerEntity != null) {
                         return docBannerEntity.BannerName;
                     }
                 }
-                else if (ScheduleKindCode == ScheduleKindCode.LoginBonus) {
+                else if (ScheduleKindCode == ScheduleKindCode.SCHEDULE_LOGIN_BONUS) {
                     var docLoginBonusEntity = DocMonsterDash.Instance.DocLoginBonusEntityList.Find(_Entity => _Entity.Id == DataId);
                     if (docLoginBonusEntity != null) {
                         return docLoginBonusEntity.LoginBonusName;
                     }
                 }
-                else if (ScheduleKindCode == ScheduleKindCode.Marquee) {
+                else if (ScheduleKindCode == ScheduleKindCode.SCHEDULE_MARQUEE) {
                     var docMarqueeEntity = DocMonsterDash.Instance.DocMarqueeEntityList.Find(_Entity => _Entity.Id == DataId);
                     if (docMarqueeEntity != null) {
                         return docMarqueeEntity.MarqueeName;
                     }
                 }
-                else if (ScheduleKindCode == ScheduleKindCode.InviteFriend) {
+                else if (ScheduleKindCode == ScheduleKindCode.SCHEDULE_INVITE_FRIEND) {
                     var doc = DocMonsterDash.Instance.DocInviteFriendEntityList.Find(_Entity => _Entity.Id == DataId);
                     if (doc != null) {
                         return doc.InviteFriendName;
@@ -410,11 +410,11 @@ namespace Gallerex.MonsterDash.Documents {
         }
 
         /// <summary>
-        /// Marks the new entry as New so it is treated as unsaved data.
+        /// Marks the new entry as INSERT so it is treated as unsaved data.
         /// </summary>
         public static DocSchedule Create(int scheduleId, int scheduleLayerId) {
             var docSchedule = new DocSchedule() {
-                DataStatusCode = DataStatusCode.New,
+                DataStatusCode = DataStatusCode.INSERT,
                 ScheduleId = scheduleId,
 				ScheduleLayerId = scheduleLayerId
             };

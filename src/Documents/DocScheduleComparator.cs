@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Gallerex.Sdk.Util;
 using Gallerex.Sdk.Codes;
-using Gallerex.MonsterDash.Util;
 using Gallerex.MonsterDash.Codes;
 using Gallerex.Sdk;
 using Gallerex.Sdk.Documents;
