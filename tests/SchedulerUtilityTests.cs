@@ -22,6 +22,7 @@ namespace Gallerex.MonsterDash.Tests
             Assert.Equal(new DateTime(2024, 4, 30, 23, 59, 59, 999), SchedulerUtility.GetNextMonthLastDay(date));
             Assert.Equal(1, SchedulerUtility.GetDiffDays(date, date.AddHours(-10)));
             Assert.Equal(2, SchedulerUtility.GetDiffDays(date, new DateTime(2024, 3, 16)));
+            Assert.Equal(2, SchedulerUtility.GetDiffDays(new DateTime(2024, 3, 16), date));
         }
     }
 }

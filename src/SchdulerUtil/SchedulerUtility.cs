@@ -63,14 +63,14 @@ namespace Gallerex.MonsterDash.SchdulerUtil {
             var now2 = GetTodayEndDate(dateTime2);
 
             var ts = new TimeSpan(0);
-            // Because dateTime1 is snapped to the start of its day and dateTime2 to the end of its
-            // day, reversed arguments are measured between different points, so swapping them can
-            // change the result.
+            // dateTime1 is snapped to the start of its day and dateTime2 to the end of its day;
+            // reversed arguments are measured from the start of dateTime2's day to the end of
+            // dateTime1's day, so swapping them gives the same result.
             if (now1 < now2) {
                 ts = now2.Subtract(now1);
             }
             else {
-                ts = now1.Subtract(now2);
+                ts = GetTodayEndDate(dateTime1).Subtract(GetTodayStartDate(dateTime2));
             }
 
             int diffDays = ts.Days + 1;
