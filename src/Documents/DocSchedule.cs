@@ -49,8 +49,6 @@ namespace Gallerex.MonsterDash.Documents {
         [XmlIgnore]
         public DataSchedule DataSchedule {
             get {
-                #region monsterdash002コードここから
-
                 // Weekday bitmask: each DayOfWeekCode sets bit (1 << code). For example, codes 1
                 // and 3 give 2 | 8 = 10. Duplicate codes set the same bit, so they have no effect.
                 int dayOfWeekFlag = 0;
@@ -71,8 +69,6 @@ namespace Gallerex.MonsterDash.Documents {
                 res.day_of_week = dayOfWeekFlag;
                 res.user_segment_id = UserSegmentId;
                 res.mail_delivery_type = (int)MailDeliveryTypeCode;
-
-                #endregion monsterdash002コードここまで
 
                 return res;
             }
@@ -272,8 +268,6 @@ namespace Gallerex.MonsterDash.Documents {
         [XmlIgnore]
         public string DataName {
             get {
-                #region monsterdash004コードここから
-
                 // Looks up the name of the entry referenced by DataId in the list matching the
                 // kind. An unknown kind, or a DataId with no match, falls through to an empty
                 // string.
@@ -343,8 +337,6 @@ namespace Gallerex.MonsterDash.Documents {
                         return doc.InviteFriendName;
                     }
                 }
-                
-                #endregion monsterdash004コードここまで
                 
                 return "";
             }
