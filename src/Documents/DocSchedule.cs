@@ -290,9 +290,9 @@ namespace Gallerex.MonsterDash.Documents {
                     }
                 }
                 else if (ScheduleKindCode == ScheduleKindCode.SCHEDULE_GAME_BALANCE) {
-                    var docCampaignEntity = DocMonsterDash.Instance.DocGameBalanceEntityList.Find(_Entity => _Entity.Id == DataId);
-                    if (docCampaignEntity != null) {
-                        return docCampaignEntity.GameBalanceName;
+                    var docGameBalanceEntity = DocMonsterDash.Instance.DocGameBalanceEntityList.Find(_Entity => _Entity.Id == DataId);
+                    if (docGameBalanceEntity != null) {
+                        return docGameBalanceEntity.GameBalanceName;
                     }
                 }
                 else if (ScheduleKindCode == ScheduleKindCode.SCEDULE_MISSION) {
