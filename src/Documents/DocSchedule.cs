@@ -19,7 +19,7 @@ namespace Gallerex.MonsterDash.Documents {
     public class DocSchedule : DocBase, ICloneable, IComparable {
 
 		private int scheduleId = -1;
-		private int scheduleLayerId = -1;
+		private int scheduleLayerId = (int)DocScheduleLayer.ScheduleLayer.INVALID;
         private String scheduleName = "";
         private ScheduleKindCode scheduleKindCode = ScheduleKindCode.INVALID;
         private int dataId = -1;

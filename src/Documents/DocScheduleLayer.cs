@@ -409,9 +409,8 @@ namespace Gallerex.MonsterDash.Documents
             var scheduleKindCode = container.ScheduleKindCodeDictionary[ScheduleKindCode.SCHEDULE_GAME_BALANCE];
             string name = scheduleKindCode.codeName;
 
-            // The literal 0 equals ScheduleLayer.GAME_BALANCE. Only one game-balance layer id
-            // exists.
-            return Create(0, name, ScheduleKindCode.SCHEDULE_GAME_BALANCE, GachaTypeCode.INVALID, DisplayLocationCode.INVALID, Color.PaleTurquoise);
+            // Only one game-balance layer id exists.
+            return Create((int)ScheduleLayer.GAME_BALANCE, name, ScheduleKindCode.SCHEDULE_GAME_BALANCE, GachaTypeCode.INVALID, DisplayLocationCode.INVALID, Color.PaleTurquoise);
         }
 
         /// <summary>
