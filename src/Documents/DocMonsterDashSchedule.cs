@@ -21,7 +21,7 @@ namespace Gallerex.MonsterDash.Documents
         public static DocMonsterDashSchedule CreateNewDocument()
         {
             // The new document starts with no schedules and a fixed set of layers, one per gacha
-            // type and one banner and one ticker layer per display location; stage, mission, mail,
+            // type and one banner and one marquee layer per display location; stage, mission, mail,
             // event gacha and campaign layers are added later through CreateNewDocScheduleLayer.
             DocMonsterDashSchedule document = new DocMonsterDashSchedule();
             document.DocScheduleList = new List<DocSchedule>();
@@ -50,7 +50,7 @@ namespace Gallerex.MonsterDash.Documents
             document.DocScheduleLayerList.Add(DocScheduleLayer.CreateMarqueeScheduleLayer(Codes.DisplayLocationCode.OTHERS_TOP));
 
             return document;
-        }	// Create
+        }	// CreateNewDocument
 
         /**
          * 唯一のインスタンスを取得する
