@@ -59,15 +59,15 @@ namespace Gallerex.MonsterDash.SchdulerUtil {
         /// Counts calendar days inclusively: the same date gives 1, and consecutive dates give 2.
         /// </summary>
         public static int GetDiffDays(DateTime dateTime1, DateTime dateTime2) {
-            var now1 = GetTodayStartDate(dateTime1);
-            var now2 = GetTodayEndDate(dateTime2);
+            var startDate1 = GetTodayStartDate(dateTime1);
+            var endDate2 = GetTodayEndDate(dateTime2);
 
-            var ts = new TimeSpan(0);
+            TimeSpan ts;
             // dateTime1 is snapped to the start of its day and dateTime2 to the end of its day;
             // reversed arguments are measured from the start of dateTime2's day to the end of
             // dateTime1's day, so swapping them gives the same result.
-            if (now1 < now2) {
-                ts = now2.Subtract(now1);
+            if (startDate1 < endDate2) {
+                ts = endDate2.Subtract(startDate1);
             }
             else {
                 ts = GetTodayEndDate(dateTime1).Subtract(GetTodayStartDate(dateTime2));
